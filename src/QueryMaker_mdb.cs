@@ -1,0 +1,9 @@
+namespace DBManager
+{
+    public class QueryMaker_mdb
+    {
+        public QueryMaker_mdb()
+        {
+        }
+    }
+}
