@@ -3,12 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 
-using Common;
-using Common.UI.Type;
-using Common.Pattern;
-
-using DBManager.Utility;
-using BFC;
 #endregion
 
 namespace DBManager
@@ -33,19 +27,19 @@ namespace DBManager
             switch( nDbType)
             {
                 /// Access 는 1로 설정해 주세요.
-                case ((byte)SDDBType.Access)	:
+                case ((byte)DBDefine.DBType.DB_TYPE_MDB)	:
                     strQuery = GetQuery_MDB( nQueryID, arrParam);
                     break;
                 /// Oracle... 
-                case ((byte)SDDBType.Oracle)	:
+                case ((byte)DBDefine.DBType.DB_TYPE_ORACLE)	:
                     strQuery = GetQuery_Oracle(  nQueryID, arrParam);
                     break;
                 /// MS Sql
-                case ((byte)SDDBType.MsSql)	:
+                case ((byte)DBDefine.DBType.DB_TYPE_MSSQL)	:
                     strQuery = GetQuery_MsSQL(  nQueryID, arrParam);
                     break;
                 /// My Sql
-                case ((byte)SDDBType.MySql)	:
+                case ((byte)DBDefine.DBType.DB_TYPE_MYSQL)	:
                     strQuery = GetQuery_MySql(  nQueryID, arrParam);
                     break;
             
@@ -195,19 +189,19 @@ namespace DBManager
             switch( nDbType)
             {
                 /// Access 는 1로 설정해 주세요.
-                case ((byte)SDDBType.Access)	:
+                case ((byte)DBDefine.DBType.DB_TYPE_MDB)	:
                     strQuery = GetQuery_MDB( nQueryID, arrParam);
                     break;
                 /// Oracle... 
-                case ((byte)SDDBType.Oracle)	:
+                case ((byte)DBDefine.DBType.DB_TYPE_ORACLE)	:
                     strQuery = GetQuery_Oracle(  nQueryID, arrParam);
                     break;
                 /// MS Sql
-                case ((byte)SDDBType.MsSql)	:
+                case ((byte)DBDefine.DBType.DB_TYPE_MSSQL)	:
                     strQuery = GetQuery_MsSQL(  nQueryID, arrParam);
                     break;
                 /// My Sql
-                case ((byte)SDDBType.MySql)	:
+                case ((byte)DBDefine.DBType.DB_TYPE_MYSQL)	:
                     strQuery = GetQuery_MySql(  nQueryID, arrParam);
                     break;
             
@@ -357,19 +351,19 @@ namespace DBManager
             switch( nDbType)
             {
                 /// Access 는 1로 설정해 주세요.
-                case ((byte)SDDBType.Access)	:
+                case ((byte)DBDefine.DBType.DB_TYPE_MDB)	:
                     strQuery = GetQuery_MDB( nQueryID, arrParam);
                     break;
                 /// Oracle... 
-                case ((byte)SDDBType.Oracle)	:
+                case ((byte)DBDefine.DBType.DB_TYPE_ORACLE)	:
                     strQuery = GetQuery_Oracle(  nQueryID, arrParam);
                     break;
                 /// MS Sql
-                case ((byte)SDDBType.MsSql)	:
+                case ((byte)DBDefine.DBType.DB_TYPE_MSSQL)	:
                     strQuery = GetQuery_MsSQL(  nQueryID, arrParam);
                     break;
                 /// My Sql
-                case ((byte)SDDBType.MySql)	:
+                case ((byte)DBDefine.DBType.DB_TYPE_MYSQL)	:
                     strQuery = GetQuery_MySql(  nQueryID, arrParam);
                     break;
             
@@ -519,19 +513,19 @@ namespace DBManager
             switch( nDbType)
             {
                 /// Access 는 1로 설정해 주세요.
-                case ((byte)SDDBType.Access)	:
+                case ((byte)DBDefine.DBType.DB_TYPE_MDB)	:
                     strQuery = GetQuery_MDB( nQueryID, arrParam);
                     break;
                 /// Oracle... 
-                case ((byte)SDDBType.Oracle)	:
+                case ((byte)DBDefine.DBType.DB_TYPE_ORACLE)	:
                     strQuery = GetQuery_Oracle(  nQueryID, arrParam);
                     break;
                 /// MS Sql
-                case ((byte)SDDBType.MsSql)	:
+                case ((byte)DBDefine.DBType.DB_TYPE_MSSQL)	:
                     strQuery = GetQuery_MsSQL(  nQueryID, arrParam);
                     break;
                 /// My Sql
-                case ((byte)SDDBType.MySql)	:
+                case ((byte)DBDefine.DBType.DB_TYPE_MYSQL)	:
                     strQuery = GetQuery_MySql(  nQueryID, arrParam);
                     break;
             
@@ -698,19 +692,19 @@ namespace DBManager
             switch( nDbType)
             {
                 /// Access 는 1로 설정해 주세요.
-                case ((byte)SDDBType.Access)	:
+                case ((byte)DBDefine.DBType.DB_TYPE_MDB)	:
                     strQuery = GetQuery_MDB( nQueryID, arrParam);
                     break;
                 /// Oracle... 
-                case ((byte)SDDBType.Oracle)	:
+                case ((byte)DBDefine.DBType.DB_TYPE_ORACLE)	:
                     strQuery = GetQuery_Oracle(  nQueryID, arrParam);
                     break;
                 /// MS Sql
-                case ((byte)SDDBType.MsSql)	:
+                case ((byte)DBDefine.DBType.DB_TYPE_MSSQL)	:
                     strQuery = GetQuery_MsSQL(  nQueryID, arrParam);
                     break;
                 /// My Sql
-                case ((byte)SDDBType.MySql)	:
+                case ((byte)DBDefine.DBType.DB_TYPE_MYSQL)	:
                     strQuery = GetQuery_MySql(  nQueryID, arrParam);
                     break;
             
@@ -860,19 +854,19 @@ namespace DBManager
             switch( nDbType)
             {
                 /// Access 는 1로 설정해 주세요.
-                case ((byte)SDDBType.Access)	:
+                case ((byte)DBDefine.DBType.DB_TYPE_MDB)	:
                     strQuery = GetQuery_MDB( nQueryID, arrParam);
                     break;
                 /// Oracle... 
-                case ((byte)SDDBType.Oracle)	:
+                case ((byte)DBDefine.DBType.DB_TYPE_ORACLE)	:
                     strQuery = GetQuery_Oracle(  nQueryID, arrParam);
                     break;
                 /// MS Sql
-                case ((byte)SDDBType.MsSql)	:
+                case ((byte)DBDefine.DBType.DB_TYPE_MSSQL)	:
                     strQuery = GetQuery_MsSQL(  nQueryID, arrParam);
                     break;
                 /// My Sql
-                case ((byte)SDDBType.MySql)	:
+                case ((byte)DBDefine.DBType.DB_TYPE_MYSQL)	:
                     strQuery = GetQuery_MySql(  nQueryID, arrParam);
                     break;
             

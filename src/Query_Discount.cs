@@ -40,19 +40,19 @@ namespace DBManager
 
             switch ((byte)nDbType)
             {
-                case (byte)Core.DB_DATABASE_TYPE.MDB:
+                case (byte)DBDefine.DBType.DB_TYPE_MDB:
                     strQuery = GetFixedQuery_MDB((int)nQueryID, arrParam);
                     break;
 
-                case (byte)Core.DB_DATABASE_TYPE.ORACLE:
+                case (byte)DBDefine.DBType.DB_TYPE_ORACLE:
                     strQuery = GetFixedQuery_Oracle((int)nQueryID, arrParam);
                     break;
 
-                case (byte)Core.DB_DATABASE_TYPE.MSSQL:
+                case (byte)DBDefine.DBType.DB_TYPE_MSSQL:
                     strQuery = GetFixedQuery_MsSQL((int)nQueryID, arrParam);
                     break;
 
-                case (byte)Core.DB_DATABASE_TYPE.MYSQL:
+                case (byte)DBDefine.DBType.DB_TYPE_MYSQL:
                     strQuery = GetFixedQuery_MySql((int)nQueryID, arrParam);
                     break;
 
@@ -105,19 +105,19 @@ namespace DBManager
             {
                 case QueryID.SELECT_ALL:
                     strQuery = string.Format("Select * From {0} order by {1},{2}", 
-                        (string)Core.DISCOUNT.TABLE_NAME,
+                        (string)DBDefine.CTable.NAME_DISCOUNT,
                         (string)Core.DISCOUNT.DEPT_NO, 
                         (string)Core.DISCOUNT.PLU);
                     break;
 
                 case QueryID.SELECT_COUNT:
-                    strQuery = string.Format("Select count(*) From {0}", (string)Core.DISCOUNT.TABLE_NAME);
+                    strQuery = string.Format("Select count(*) From {0}", (string)DBDefine.CTable.NAME_DISCOUNT);
                     break;
 
                 // Expects arrParam[0] to be the department number and arrParam[1] to be the PLU.
                 case QueryID.SELECT_BY_CODE:
                     strQuery = string.Format("Select * From {0} where {1}={2} and {3}={4}",
-                        (string)Core.DISCOUNT.TABLE_NAME,
+                        (string)DBDefine.CTable.NAME_DISCOUNT,
                         (string)Core.DISCOUNT.DEPT_NO, SqlNumber(arrParam[i++]),
                         (string)Core.DISCOUNT.PLU, SqlNumber(arrParam[i++]));
                     break;
@@ -126,7 +126,7 @@ namespace DBManager
                     // The name goes inside a LIKE '%...%' pattern. Quotes are escaped, but % and _
                     // typed by the user still act as wildcards.
                     strQuery = string.Format("Select * From {0} where {1} like '%{2}%'", 
-                        (string)Core.DISCOUNT.TABLE_NAME,
+                        (string)DBDefine.CTable.NAME_DISCOUNT,
                         (string)Core.DISCOUNT.NAME1, EscapeSql(arrParam[i++]));
                     break;
 
@@ -138,7 +138,7 @@ namespace DBManager
                         (string)Core.PLU.TYPE,
                         (string)Core.PLU.UNIT_PRICE,
                         (string)Core.PLU.PIECES,
-                        (string)Core.PLU.TABLE_NAME, 
+                        (string)DBDefine.CTable.NAME_PLU, 
                         (string)Core.PLU.DEPT_NO, 
                         (string)Core.PLU.PLU
                         );
@@ -148,7 +148,7 @@ namespace DBManager
                     strQuery = string.Format("Select {0},{1} From {2} where {3}={4} and {5}={6}",
                         (string)Core.PLU.NAME1,
                         (string)Core.PLU.TYPE,
-                        (string)Core.PLU.TABLE_NAME,
+                        (string)DBDefine.CTable.NAME_PLU,
                         (string)Core.PLU.DEPT_NO, SqlNumber(arrParam[i++]),
                         (string)Core.PLU.PLU, SqlNumber(arrParam[i++])
                         );
@@ -159,7 +159,7 @@ namespace DBManager
                 // FSP. Two more follow for the key: department number, then PLU.
                 case QueryID.UPDATE_BY_CODE:
                     strQuery = string.Format("Update {0} ", 
-                            (string)Core.DISCOUNT.TABLE_NAME);
+                            (string)DBDefine.CTable.NAME_DISCOUNT);
                     strQuery += string.Format(" set {0}='{1}',{2}={3},{4}={5},{6}='{7}',{8}='{9}',{10}='{11}',{12}='{13}', ",
                             (string)Core.DISCOUNT.NAME1, EscapeSql(arrParam[i++]),
                             (string)Core.DISCOUNT.TYPE, SqlNumber(arrParam[i++]),
@@ -240,7 +240,7 @@ namespace DBManager
                 // Expects 21 values in the same order as the column list: department number and
                 // PLU first, then the fields in the same order used by UPDATE_BY_CODE.
                 case QueryID.INSERT:
-                    strQuery = string.Format("Insert into {0} ", (string)Core.DISCOUNT.TABLE_NAME);
+                    strQuery = string.Format("Insert into {0} ", (string)DBDefine.CTable.NAME_DISCOUNT);
                     strQuery += string.Format(" ({0},{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},{11},{12},{13},{14},{15},{16},{17},{18},{19},{20})",
                         (string)Core.DISCOUNT.DEPT_NO, 
                         (string)Core.DISCOUNT.PLU, 
@@ -303,14 +303,14 @@ namespace DBManager
 
                 case QueryID.DELETE_BY_CODE:
                     strQuery = string.Format("Delete From {0} where {1}={2} and {3}={4}",
-                        (string)Core.DISCOUNT.TABLE_NAME,
+                        (string)DBDefine.CTable.NAME_DISCOUNT,
                         (string)Core.DISCOUNT.DEPT_NO, SqlNumber(arrParam[i++]),
                         (string)Core.DISCOUNT.PLU, SqlNumber(arrParam[i++]));
                     break;
 
                 // No where clause is added, so this removes every discount row.
                 case QueryID.DELETE_ALL:
-                    strQuery = string.Format("Delete From {0} ", (string)Core.DISCOUNT.TABLE_NAME);
+                    strQuery = string.Format("Delete From {0} ", (string)DBDefine.CTable.NAME_DISCOUNT);
                     break;
             }
 
@@ -425,7 +425,7 @@ namespace DBManager
                 // empty, even if a PLU was given.
                 strQuery = string.Format("select {0} from {1} where {2}={3} and {4}={5}",
                 (string)Core.DISCOUNT.PLU,
-                (string)Core.DISCOUNT.TABLE_NAME,
+                (string)DBDefine.CTable.NAME_DISCOUNT,
                 (string)Core.DISCOUNT.DEPT_NO, nDeptNo,
                 (string)Core.DISCOUNT.PLU, nPLU);
             }

@@ -34,19 +34,19 @@ namespace DBManager
 
             switch ((byte)nDbType)
             {
-                case (byte)Core.DB_DATABASE_TYPE.MDB:
+                case (byte)DBDefine.DBType.DB_TYPE_MDB:
                     strQuery = GetQuery_MDB((int)nQueryID, arrParam);
                     break;
 
-                case (byte)Core.DB_DATABASE_TYPE.ORACLE:
+                case (byte)DBDefine.DBType.DB_TYPE_ORACLE:
                     strQuery = GetQuery_Oracle((int)nQueryID, arrParam);
                     break;
 
-                case (byte)Core.DB_DATABASE_TYPE.MSSQL:
+                case (byte)DBDefine.DBType.DB_TYPE_MSSQL:
                     strQuery = GetQuery_MsSQL((int)nQueryID, arrParam);
                     break;
 
-                case (byte)Core.DB_DATABASE_TYPE.MYSQL:
+                case (byte)DBDefine.DBType.DB_TYPE_MYSQL:
                     strQuery = GetQuery_MySql((int)nQueryID, arrParam);
                     break;
 
@@ -80,19 +80,19 @@ namespace DBManager
             switch ((QueryID)nQueryID)
             {
                 case QueryID.SELECT_ALL:                    
-                    strQuery = string.Format("Select * from {0} order by {1}", (string)Core.DISCOUNTKEY.TABLE_NAME,
+                    strQuery = string.Format("Select * from {0} order by {1}", (string)DBDefine.CTable.NAME_DISCOUNT_KEY,
                         (string)Core.DISCOUNTKEY.CODE);
                     break;
 
                 case QueryID.SELECT_COUNT:
-                    strQuery = string.Format("Select count(*) From {0}", (string)Core.DISCOUNTKEY.TABLE_NAME);
+                    strQuery = string.Format("Select count(*) From {0}", (string)DBDefine.CTable.NAME_DISCOUNT_KEY);
                     break;
 
                 // arrParam[0] is the rate, written as a quoted string with its quotes doubled.
                 // arrParam[1] is the code, written without quotes.
                 case QueryID.UPDATE_BY_CODE:
                     strQuery = string.Format("Update {0}  set {1}='{2}' where {3}={4}",
-                                                (string)Core.DISCOUNTKEY.TABLE_NAME, 
+                                                (string)DBDefine.CTable.NAME_DISCOUNT_KEY, 
                                                 (string)Core.DISCOUNTKEY.RATE,
                                                 arrParam[0] == null ? "" : arrParam[0].ToString().Replace("'", "''"), 
                                                 (string)Core.DISCOUNTKEY.CODE, SqlNumber(arrParam[1]));
@@ -220,7 +220,7 @@ namespace DBManager
             if (nCode > 0)
             {
                 strQuery = string.Format("select {0} from {1} where {2}={3}",
-                (string)Core.DISCOUNTKEY.CODE, (string)Core.DISCOUNTKEY.TABLE_NAME,
+                (string)Core.DISCOUNTKEY.CODE, (string)DBDefine.CTable.NAME_DISCOUNT_KEY,
                 (string)Core.DISCOUNTKEY.CODE, nCode);
             }
 

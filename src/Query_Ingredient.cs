@@ -35,22 +35,22 @@ namespace DBManager
 
             switch (nDbType)
             {
-                case DbDefine.DB_MDB:
+                case DBDefine.DBType.DB_TYPE_MDB:
                     {
                         strQuery = GetQuery_MDB(nQueryID, arrParam);
                         break;
                     }
-                case DbDefine.DB_ORACLE:
+                case DBDefine.DBType.DB_TYPE_ORACLE:
                     {
                         strQuery = GetQuery_Oracle(nQueryID, arrParam);
                         break;
                     }
-                case DbDefine.DB_MSSQL:
+                case DBDefine.DBType.DB_TYPE_MSSQL:
                     {
                         strQuery = GetQuery_MsSQL(nQueryID, arrParam);
                         break;
                     }
-                case DbDefine.DB_MYSQL:
+                case DBDefine.DBType.DB_TYPE_MYSQL:
                     {
                         strQuery = GetQuery_MySql(nQueryID, arrParam);
                         break;
@@ -74,12 +74,12 @@ namespace DBManager
                 case QueryID.SELECT_ALL:
                     {
                         strQuery = System.String.Format("Select * from {0} order by {1} ",
-                            DbDefine.TABLE_NAME_INGREDIENT, DbField_Ingredient.INGREDIENT_CODE);
+                            DBDefine.CTable.NAME_INGREDIENT, DbField_Ingredient.INGREDIENT_CODE);
                         break;
                     }
                 case QueryID.SELECT_COUNT:
                     {
-                        strQuery = System.String.Format("Select count(*) From {0}", DbDefine.TABLE_NAME_INGREDIENT);
+                        strQuery = System.String.Format("Select count(*) From {0}", DBDefine.CTable.NAME_INGREDIENT);
                         break;
                     }
                 case QueryID.UPDATE_BY_CODE:
@@ -88,7 +88,7 @@ namespace DBManager
                         // Doubling single quotes keeps a text like O'Brien inside the literal: it
                         // becomes 'O''Brien'.
                         strQuery = System.String.Format("Update {0}  set {1}='{2}' where {3}={4}",
-                            DbDefine.TABLE_NAME_INGREDIENT, DbField_Ingredient.INGREDIENT_TEXT, Convert.ToString(arrParam[0]).Replace("'", "''"),
+                            DBDefine.CTable.NAME_INGREDIENT, DbField_Ingredient.INGREDIENT_TEXT, Convert.ToString(arrParam[0]).Replace("'", "''"),
                             DbField_Ingredient.INGREDIENT_CODE, Convert.ToInt64(arrParam[1]));
                         break;
                     }
@@ -97,7 +97,7 @@ namespace DBManager
                         // arrParam[0] is the code and arrParam[1] the text. Convert.ToInt64 throws
                         // on a non-numeric code, so no statement is built from a bad value.
                         strQuery = System.String.Format("Insert into {0} ({1},{2}) Values ({3},'{4}')",
-                            DbDefine.TABLE_NAME_INGREDIENT, DbField_Ingredient.INGREDIENT_CODE, DbField_Ingredient.INGREDIENT_TEXT, Convert.ToInt64(arrParam[0]), Convert.ToString(arrParam[1]).Replace("'", "''"));
+                            DBDefine.CTable.NAME_INGREDIENT, DbField_Ingredient.INGREDIENT_CODE, DbField_Ingredient.INGREDIENT_TEXT, Convert.ToInt64(arrParam[0]), Convert.ToString(arrParam[1]).Replace("'", "''"));
                         break;
                     }
                 case QueryID.DELETE_BY_CODE:
@@ -105,13 +105,13 @@ namespace DBManager
                         // The code is written as a bare number, so it must convert to Int64 or the
                         // call throws before any SQL exists.
                         strQuery = System.String.Format("Delete from {0} where {1}={2}",
-                            DbDefine.TABLE_NAME_INGREDIENT, DbField_Ingredient.INGREDIENT_CODE, Convert.ToInt64(arrParam[0]));
+                            DBDefine.CTable.NAME_INGREDIENT, DbField_Ingredient.INGREDIENT_CODE, Convert.ToInt64(arrParam[0]));
                         break;
                     }
                 case QueryID.DELETE_ALL:
                     {
                         // Removes every ingredient row, with no condition.
-                        strQuery = System.String.Format("Delete From {0}", DbDefine.TABLE_NAME_INGREDIENT);
+                        strQuery = System.String.Format("Delete From {0}", DBDefine.CTable.NAME_INGREDIENT);
                         break;
                     }
             }
@@ -246,7 +246,7 @@ namespace DBManager
             if (nCode > 0)
             {
                 strQuery = String.Format("select {0} from {1} where {2}={3}",
-                    DbField_Ingredient.INGREDIENT_CODE, DbDefine.TABLE_NAME_INGREDIENT,
+                    DbField_Ingredient.INGREDIENT_CODE, DBDefine.CTable.NAME_INGREDIENT,
                    DbField_Ingredient.INGREDIENT_CODE, nCode
                    );
             }

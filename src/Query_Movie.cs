@@ -31,19 +31,19 @@ public class Query_Movie
 
   switch(nDbType)
   {
-   case (byte)DBManager.DBType.MDB:
+   case (byte)DBDefine.DBType.DB_TYPE_MDB:
     strQuery = GetQuery_MDB(nQueryID, arrParam);
     break;
 
-   case (byte)DBManager.DBType.ORACLE:
+   case (byte)DBDefine.DBType.DB_TYPE_ORACLE:
     strQuery = GetQuery_Oracle(nQueryID, arrParam);
     break;
 
-   case (byte)DBManager.DBType.MSSQL:
+   case (byte)DBDefine.DBType.DB_TYPE_MSSQL:
     strQuery = GetQuery_MsSQL(nQueryID, arrParam);
     break;
 
-   case (byte)DBManager.DBType.MYSQL:
+   case (byte)DBDefine.DBType.DB_TYPE_MYSQL:
     strQuery = GetQuery_MySql(nQueryID, arrParam);
     break;
   }

@@ -48,22 +48,22 @@ namespace DBManager
 
             switch (nDbType)
             {
-                case DbDefine.DB_MDB:
+                case DBDefine.DBType.DB_TYPE_MDB:
                     {
                         strQuery = GetQuery_MDB(nQueryID, arrParam);
                         break;
                     }
-                case DbDefine.DB_ORACLE:
+                case DBDefine.DBType.DB_TYPE_ORACLE:
                     {
                         strQuery = GetQuery_Oracle(nQueryID, arrParam);
                         break;
                     }
-                case DbDefine.DB_MSSQL:
+                case DBDefine.DBType.DB_TYPE_MSSQL:
                     {
                         strQuery = GetQuery_MsSQL(nQueryID, arrParam);
                         break;
                     }
-                case DbDefine.DB_MYSQL:
+                case DBDefine.DBType.DB_TYPE_MYSQL:
                     {
                         strQuery = GetQuery_MySql(nQueryID, arrParam);
                         break;
@@ -89,37 +89,37 @@ namespace DBManager
                 // No ORDER BY is used, so the row order is whatever the database returns.
                 case QueryID.SELECT_SCALE:
                     {
-                        strQuery = System.String.Format("Select * From {0}", DbDefine.TABLE_NAME_REPORTSCALE);
+                        strQuery = System.String.Format("Select * From {0}", DBDefine.CTable.NAME_REPORT_SCALE);
                         break;
                     }
                 case QueryID.SELECT_PLU:
                     {
-                        strQuery = System.String.Format("Select * From {0}", DbDefine.TABLE_NAME_REPORTPLU);
+                        strQuery = System.String.Format("Select * From {0}", DBDefine.CTable.NAME_REPORT_PLU);
                         break;
                     }
                 case QueryID.SELECT_GROUP:
                     {
-                        strQuery = System.String.Format("Select * From {0}", DbDefine.TABLE_NAME_REPORTGROUP);
+                        strQuery = System.String.Format("Select * From {0}", DBDefine.CTable.NAME_REPORT_GROUP);
                         break;
                     }
                 case QueryID.SELECT_CLERK:
                     {
-                        strQuery = System.String.Format("Select * From {0}", DbDefine.TABLE_NAME_REPORTCLERK);
+                        strQuery = System.String.Format("Select * From {0}", DBDefine.CTable.NAME_REPORT_CLERK);
                         break;
                     }
                 case QueryID.SELECT_HOURLY:
                     {
-                        strQuery = System.String.Format("Select * From {0}", DbDefine.TABLE_NAME_REPORTHOURLY);
+                        strQuery = System.String.Format("Select * From {0}", DBDefine.CTable.NAME_REPORT_HOURLY);
                         break;
                     }
                 case QueryID.SELECT_TAX:
                     {
-                        strQuery = System.String.Format("Select * From {0}", DbDefine.TABLE_NAME_REPORTTAX);
+                        strQuery = System.String.Format("Select * From {0}", DBDefine.CTable.NAME_REPORT_TAX);
                         break;
                     }
                 case QueryID.SELECT_DEPT:
                     {
-                        strQuery = System.String.Format("Select * From {0}", DbDefine.TABLE_NAME_REPORTDEPT);
+                        strQuery = System.String.Format("Select * From {0}", DBDefine.CTable.NAME_REPORT_DEPART);
                         break;
                     }
                 // "Delete * From" is the Access form of a delete. These statements clear the whole
@@ -127,37 +127,37 @@ namespace DBManager
                 // the last seven map to deletes.
                 case QueryID.DELETE_ALL_SCALE:
                     {
-                        strQuery = System.String.Format("Delete * From {0}", DbDefine.TABLE_NAME_REPORTSCALE);
+                        strQuery = System.String.Format("Delete * From {0}", DBDefine.CTable.NAME_REPORT_SCALE);
                         break;
                     }
                 case QueryID.DELETE_ALL_PLU:
                     {
-                        strQuery = System.String.Format("Delete * From {0}", DbDefine.TABLE_NAME_REPORTPLU);
+                        strQuery = System.String.Format("Delete * From {0}", DBDefine.CTable.NAME_REPORT_PLU);
                         break;
                     }
                 case QueryID.DELETE_ALL_GROUP:
                     {
-                        strQuery = System.String.Format("Delete * From {0}", DbDefine.TABLE_NAME_REPORTGROUP);
+                        strQuery = System.String.Format("Delete * From {0}", DBDefine.CTable.NAME_REPORT_GROUP);
                         break;
                     }
                 case QueryID.DELETE_ALL_CLERK:
                     {
-                        strQuery = System.String.Format("Delete * From {0}", DbDefine.TABLE_NAME_REPORTCLERK);
+                        strQuery = System.String.Format("Delete * From {0}", DBDefine.CTable.NAME_REPORT_CLERK);
                         break;
                     }
                 case QueryID.DELETE_ALL_HOURLY:
                     {
-                        strQuery = System.String.Format("Delete * From {0}", DbDefine.TABLE_NAME_REPORTHOURLY);
+                        strQuery = System.String.Format("Delete * From {0}", DBDefine.CTable.NAME_REPORT_HOURLY);
                         break;
                     }
                 case QueryID.DELETE_ALL_TAX:
                     {
-                        strQuery = System.String.Format("Delete * From {0}", DbDefine.TABLE_NAME_REPORTTAX);
+                        strQuery = System.String.Format("Delete * From {0}", DBDefine.CTable.NAME_REPORT_TAX);
                         break;
                     }
                 case QueryID.DELETE_ALL_DEPT:
                     {
-                        strQuery = System.String.Format("Delete * From {0}", DbDefine.TABLE_NAME_REPORTDEPT);
+                        strQuery = System.String.Format("Delete * From {0}", DBDefine.CTable.NAME_REPORT_DEPART);
                         break;
                     }
             }

@@ -34,22 +34,22 @@ namespace DBManager
 
             switch (nDbType)
             {
-                case DbDefine.DB_MDB:
+                case DBDefine.DBType.DB_TYPE_MDB:
                     {
                         strQuery = GetFixedQuery_MDB(nQueryID, arrParam);
                         break;
                     }
-                case DbDefine.DB_ORACLE:
+                case DBDefine.DBType.DB_TYPE_ORACLE:
                     {
                         strQuery = GetFixedQuery_Oracle(nQueryID, arrParam);
                         break;
                     }
-                case DbDefine.DB_MSSQL:
+                case DBDefine.DBType.DB_TYPE_MSSQL:
                     {
                         strQuery = GetFixedQuery_MsSQL(nQueryID, arrParam);
                         break;
                     }
-                case DbDefine.DB_MYSQL:
+                case DBDefine.DBType.DB_TYPE_MYSQL:
                     {
                         strQuery = GetFixedQuery_MySql(nQueryID, arrParam);
                         break;
@@ -68,12 +68,12 @@ namespace DBManager
 			{
 			case QueryID.SELECT_ALL :
 				{
-                    strQuery = System.String.Format("Select * From {0} Order by {1}", DbDefine.TABLE_NAME_SALEMSG, DbField_SaleMsg.SALEMSG_CODE);
+                    strQuery = System.String.Format("Select * From {0} Order by {1}", DBDefine.CTable.NAME_SALEMSG, DbField_SaleMsg.SALEMSG_CODE);
 					break;
 				}
 			case QueryID.SELECT_COUNT :
 				{
-                    strQuery = System.String.Format("Select count(*) From {0}", DbDefine.TABLE_NAME_SALEMSG);
+                    strQuery = System.String.Format("Select count(*) From {0}", DBDefine.CTable.NAME_SALEMSG);
 					break;
 				}
 			case QueryID.UPDATE_BY_CODE:
@@ -81,7 +81,7 @@ namespace DBManager
                     // Parameter order is text then code, the opposite of INSERT. Quotes are
                     // doubled so a message containing an apostrophe stays one literal.
                     strQuery = System.String.Format("Update {0}  set {1}='{2}' where {3}={4}",
-                        DbDefine.TABLE_NAME_SALEMSG, DbField_SaleMsg.SALEMSG_TEXT, Convert.ToString(arrParam[0]).Replace("'", "''"),
+                        DBDefine.CTable.NAME_SALEMSG, DbField_SaleMsg.SALEMSG_TEXT, Convert.ToString(arrParam[0]).Replace("'", "''"),
                         DbField_SaleMsg.SALEMSG_CODE, Convert.ToInt64(arrParam[1]));
 					break;
 				}
@@ -90,19 +90,19 @@ namespace DBManager
                     // Parameter order is code then text. A code that does not convert to Int64
                     // throws here.
                     strQuery = System.String.Format("Insert into {0} ({1},{2}) Values ({3},'{4}')",
-                        DbDefine.TABLE_NAME_SALEMSG, DbField_SaleMsg.SALEMSG_CODE, DbField_SaleMsg.SALEMSG_TEXT, Convert.ToInt64(arrParam[0]), Convert.ToString(arrParam[1]).Replace("'", "''"));
+                        DBDefine.CTable.NAME_SALEMSG, DbField_SaleMsg.SALEMSG_CODE, DbField_SaleMsg.SALEMSG_TEXT, Convert.ToInt64(arrParam[0]), Convert.ToString(arrParam[1]).Replace("'", "''"));
 					break;
 				}
 			case QueryID.DELETE_BY_CODE :
 				{
                     strQuery = System.String.Format("Delete from {0} where {1}={2}",
-                        DbDefine.TABLE_NAME_SALEMSG, DbField_SaleMsg.SALEMSG_CODE, Convert.ToInt64(arrParam[0]));
+                        DBDefine.CTable.NAME_SALEMSG, DbField_SaleMsg.SALEMSG_CODE, Convert.ToInt64(arrParam[0]));
 					break;
 				}
 			case QueryID.DELETE_ALL :
 				{
                     // Removes every sale message, with no condition.
-                    strQuery = System.String.Format("Delete From {0}", DbDefine.TABLE_NAME_SALEMSG);
+                    strQuery = System.String.Format("Delete From {0}", DBDefine.CTable.NAME_SALEMSG);
 					break;
 				}
 			}        
@@ -250,7 +250,7 @@ namespace DBManager
 			if (nCode > 0)
 			{
                 strQuery = String.Format("select {0} from {1} where {2}={3}",
-                    DbField_SaleMsg.SALEMSG_CODE, DbDefine.TABLE_NAME_SALEMSG,
+                    DbField_SaleMsg.SALEMSG_CODE, DBDefine.CTable.NAME_SALEMSG,
                    DbField_SaleMsg.SALEMSG_CODE, nCode
                    );
              }    

@@ -85,14 +85,14 @@ namespace DBManager
             {
                 #region Select_Count
                 case QueryID.SELECT_COUNT:
-                    strQuery = string.Format("Select count(*) From {0}", TableName.TbScrollMsg);
+                    strQuery = string.Format("Select count(*) From {0}", DBDefine.CTable.NAME_SCROLLMSG);
 
                     break;
                 #endregion
 
                 #region Select_All
                 case QueryID.SELECT_ALL:
-                    strQuery = string.Format("Select * from {0} order by {1}", TableName.TbScrollMsg, ColumnName.Code);
+                    strQuery = string.Format("Select * from {0} order by {1}", DBDefine.CTable.NAME_SCROLLMSG, ColumnName.Code);
 
                     break;
                 #endregion
@@ -102,7 +102,7 @@ namespace DBManager
                 // Effect, 4 FontSize, 5 PictureCode, 6 UseFlag, 7 DateSetting, 8 to 14 Sunday to
                 // Saturday, 15 BeginDate, 16 EndDate, 17 BeginTime, 18 EndTime and 19 Code.
                 case QueryID.UPDATE_BY_CODE:
-                    strQuery = string.Format("Update {0} ", TableName.TbScrollMsg);
+                    strQuery = string.Format("Update {0} ", DBDefine.CTable.NAME_SCROLLMSG);
                     // Format arguments are evaluated left to right, so the pre-increments read
                     // indexes 0 to 9 in order. Only Message is quoted and escaped; the other
                     // values are written as they format.
@@ -158,7 +158,7 @@ namespace DBManager
                 // Saturday, and 16 to 19 BeginDate, EndDate, BeginTime and EndTime. The column
                 // list must stay in this order.
                 case QueryID.INSERT:
-                    strQuery = string.Format("Insert into {0} ", TableName.TbScrollMsg);
+                    strQuery = string.Format("Insert into {0} ", DBDefine.CTable.NAME_SCROLLMSG);
                     strQuery += string.Format(" ({0},{1}, {2}, {3}, {4}, {5}, {6},{7},{8},{9},{10},{11}, {12}, {13}, {14}, {15}, {16},{17},{18},{19})"
                                                 , ColumnName.Code, ColumnName.Message, ColumnName.Speed, ColumnName.BlinkCount
                                                 , ColumnName.Effect, ColumnName.FontSize, ColumnName.PictureCode, ColumnName.UseFlag, ColumnName.DateSetting
@@ -211,14 +211,14 @@ namespace DBManager
                 #region DeleteCode
                 case QueryID.DELETE_BY_CODE:
                     // Only arrParam[0], the code, is read.
-                    strQuery = string.Format("Delete from {0} where {1}={2}", TableName.TbScrollMsg, ColumnName.Code, arrParam[0]);
+                    strQuery = string.Format("Delete from {0} where {1}={2}", DBDefine.CTable.NAME_SCROLLMSG, ColumnName.Code, arrParam[0]);
 
                     break;
                 #endregion
 
                 #region DeleteAll
                 case QueryID.DELETE_ALL:
-                    strQuery = String.Format("Delete From {0}", TableName.TbScrollMsg);
+                    strQuery = String.Format("Delete From {0}", DBDefine.CTable.NAME_SCROLLMSG);
 
                     break;
                 #endregion
@@ -333,7 +333,7 @@ namespace DBManager
             if (Code > 0)
             {
                 strQuery = string.Format("select {0} from {1} where {2}={3}",
-                                        ColumnName.Code, TableName.TbScrollMsg,
+                                        ColumnName.Code, DBDefine.CTable.NAME_SCROLLMSG,
                                         ColumnName.Code, Code);
             }
 

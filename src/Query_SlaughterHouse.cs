@@ -9,7 +9,6 @@ using System.Globalization;
 
 using ManagerClass;
 using DBManager;
-using DBManager.Data;
 
 namespace DBManager
 {
@@ -35,16 +34,16 @@ namespace DBManager
             string strQuery = "";
             switch (nDbType)
             {
-                case (byte)CDBManager.DbType.MDB:
+                case (byte)DBDefine.DBType.DB_TYPE_MDB:
                     strQuery = GetQuery_MDB(nQueryID, arrParam);
                     break;
-                case (byte)CDBManager.DbType.ORACLE:
+                case (byte)DBDefine.DBType.DB_TYPE_ORACLE:
                     strQuery = GetQuery_Oracle(nQueryID, arrParam);
                     break;
-                case (byte)CDBManager.DbType.MSSQL:
+                case (byte)DBDefine.DBType.DB_TYPE_MSSQL:
                     strQuery = GetQuery_MsSQL(nQueryID, arrParam);
                     break;
-                case (byte)CDBManager.DbType.MYSQL:
+                case (byte)DBDefine.DBType.DB_TYPE_MYSQL:
                     strQuery = GetQuery_MySql(nQueryID, arrParam);
                     break;
             }

@@ -80,14 +80,14 @@ namespace DBManager
             {
                 #region Select_Count
                 case QueryID.SELECT_COUNT:
-                    strQuery = string.Format("Select count(*) From {0}", TableName.TbSlideShow);
+                    strQuery = string.Format("Select count(*) From {0}", DBDefine.CTable.NAME_SLIDE_SHOW);
 
                     break;
                 #endregion
 
                 #region Select_All
                 case QueryID.SELECT_ALL:
-                    strQuery = string.Format("Select * from {0} order by {1}", TableName.TbSlideShow, ColumnName.Code);
+                    strQuery = string.Format("Select * from {0} order by {1}", DBDefine.CTable.NAME_SLIDE_SHOW, ColumnName.Code);
 
                     break;
                 #endregion
@@ -97,7 +97,7 @@ namespace DBManager
                 // DateSecond, 4 UseFlag, 5 DateSetting, 6 to 12 Sunday to Saturday, 13 BeginDate,
                 // 14 EndDate, 15 BeginTime, 16 EndTime and 17 Code.
                 case QueryID.UPDATE_BY_CODE:
-                    strQuery = string.Format("Update {0} ", TableName.TbSlideShow);
+                    strQuery = string.Format("Update {0} ", DBDefine.CTable.NAME_SLIDE_SHOW);
                     // Left-to-right evaluation makes the pre-increments read indexes 0 to 7 in
                     // order. Only File is quoted and escaped.
                     strQuery += String.Format(" Set {0}='{1}',{2}={3},{4}={5},{6}={7},{8}={9},{10}={11},{12}={13},{14}={15},",
@@ -148,7 +148,7 @@ namespace DBManager
                 // Saturday written unquoted, and 14 to 17 BeginDate, EndDate, BeginTime and
                 // EndTime, each null or quoted.
                 case QueryID.INSERT:
-                    strQuery = string.Format("Insert into {0} ", TableName.TbSlideShow);
+                    strQuery = string.Format("Insert into {0} ", DBDefine.CTable.NAME_SLIDE_SHOW);
                     strQuery += string.Format("({0}, {1}, {2}, {3}, {4}, {5}, {6}, {7}, {8}, {9}, {10}, {11}, {12}, {13}, {14}, {15}, {16}, {17})",
                                                     ColumnName.Code, ColumnName.File, ColumnName.DateHour, ColumnName.DateMinute, ColumnName.DateSecond,
                                                     ColumnName.UseFlag, ColumnName.DateSetting, ColumnName.Sunday, ColumnName.Monday,
@@ -186,14 +186,14 @@ namespace DBManager
                 #region DeleteCode
                 case QueryID.DELETE_BY_CODE:
                     // Only arrParam[0], the code, is read.
-                    strQuery = string.Format("Delete from {0} where {1}={2}", TableName.TbSlideShow, ColumnName.Code, arrParam[0]);
+                    strQuery = string.Format("Delete from {0} where {1}={2}", DBDefine.CTable.NAME_SLIDE_SHOW, ColumnName.Code, arrParam[0]);
 
                     break;
                 #endregion
 
                 #region DeleteAll
                 case QueryID.DELETE_ALL:
-                    strQuery = String.Format("Delete From {0}", TableName.TbSlideShow);
+                    strQuery = String.Format("Delete From {0}", DBDefine.CTable.NAME_SLIDE_SHOW);
 
                     break;
                 #endregion
@@ -306,7 +306,7 @@ namespace DBManager
             if (Code > 0)
             { 
                 strQuery = string.Format("select {0} from {1} where {2}={3}",
-                                        ColumnName.Code, TableName.TbSlideShow,
+                                        ColumnName.Code, DBDefine.CTable.NAME_SLIDE_SHOW,
                                         ColumnName.Code, Code);
             }
 

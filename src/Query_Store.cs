@@ -75,14 +75,14 @@ namespace DBManager
             {
                 #region Select_Count
                 case QueryID.SELECT_COUNT:
-                    strQuery = string.Format("Select count(*) From {0}", TableName.TbStore);
+                    strQuery = string.Format("Select count(*) From {0}", DBDefine.CTable.NAME_STORE);
 
                     break;
                 #endregion
 
                 #region Select_All
                 case QueryID.SELECT_ALL:
-                    strQuery = string.Format("Select * from {0} order by {1} ", TableName.TbStore, ColumnName.Code);
+                    strQuery = string.Format("Select * from {0} order by {1} ", DBDefine.CTable.NAME_STORE, ColumnName.Code);
 
                     break;
                 #endregion
@@ -93,7 +93,7 @@ namespace DBManager
                     // Code. The three text values are quoted and escaped. A null entry formats as
                     // empty text inside the quotes, while Code is written unquoted.
                     strQuery = string.Format("Update {0}  set {1}='{2}',{3}='{4}',{5}='{6}' where {7}={8}",
-                                               TableName.TbStore, ColumnName.StoreName, EscapeSql(arrParam[   count]), ColumnName.Telephone, 
+                                               DBDefine.CTable.NAME_STORE, ColumnName.StoreName, EscapeSql(arrParam[   count]), ColumnName.Telephone, 
                                                EscapeSql(arrParam[(++count)]), ColumnName.Description, EscapeSql(arrParam[(++count)]), ColumnName.Code, arrParam[(++count)]);
                     break;
                 #endregion
@@ -103,7 +103,7 @@ namespace DBManager
                     // Insert layout is 0 Code, then 1 StoreName, 2 Telephone and 3 Description.
                     // The order differs from the update layout, where Code comes last.
                     strQuery = string.Format("Insert into {0} ({1},{2},{3},{4}) Values ({5},'{6}','{7}','{8}')",
-                                                    TableName.TbStore, ColumnName.Code,ColumnName.StoreName, ColumnName.Telephone,  ColumnName.Description,    
+                                                    DBDefine.CTable.NAME_STORE, ColumnName.Code,ColumnName.StoreName, ColumnName.Telephone,  ColumnName.Description,    
                                                                                 arrParam[   count], EscapeSql(arrParam[(++count)]), EscapeSql(arrParam[(++count)]), EscapeSql(arrParam[(++count)]));
                     break;
                 #endregion
@@ -111,13 +111,13 @@ namespace DBManager
                 #region DeleteCode
                 case QueryID.DELETE_BY_CODE:
                     // Only arrParam[0], the code, is read.
-                    strQuery = string.Format("Delete from {0} where {1}={2}", TableName.TbStore, ColumnName.Code, arrParam[0]);
+                    strQuery = string.Format("Delete from {0} where {1}={2}", DBDefine.CTable.NAME_STORE, ColumnName.Code, arrParam[0]);
                     break;
                 #endregion
 
                 #region DeleteAll
                 case QueryID.DELETE_ALL:
-                    strQuery = String.Format("Delete From {0}", TableName.TbStore);
+                    strQuery = String.Format("Delete From {0}", DBDefine.CTable.NAME_STORE);
 
                     break;
                 #endregion
@@ -231,7 +231,7 @@ namespace DBManager
             if (Code > 0)
             {
                 strQuery = string.Format("select {0} from {1} where {2}={3}",
-                                        ColumnName.Code, TableName.TbStore,
+                                        ColumnName.Code, DBDefine.CTable.NAME_STORE,
                                         ColumnName.Code, Code);
             }
 

@@ -76,14 +76,14 @@ namespace DBManager
             {
                 #region Select_All
                 case QueryID.SELECT_ALL:
-                    strQuery = string.Format("Select * from {0} order by {1}", TableName.TbSymbol, ColumnName.Code);
+                    strQuery = string.Format("Select * from {0} order by {1}", DBDefine.CTable.NAME_SYMBOL, ColumnName.Code);
 
                     break;
                 #endregion
 
                 #region Select_Count
                 case QueryID.SELECT_COUNT:
-                    strQuery = string.Format("Select count(*) From {0}", TableName.TbSymbol);
+                    strQuery = string.Format("Select count(*) From {0}", DBDefine.CTable.NAME_SYMBOL);
 
                     break;
                 #endregion
@@ -93,7 +93,7 @@ namespace DBManager
                     // Update expects arrParam[0] as the symbol text, which is quoted and escaped,
                     // and arrParam[1] as the code.
                     strQuery = string.Format("Update {0}  set {1}='{2}' where {3}={4}",
-                                               TableName.TbSymbol, ColumnName.Symbol, EscapeSql(arrParam[0]), ColumnName.Code, arrParam[1]);
+                                               DBDefine.CTable.NAME_SYMBOL, ColumnName.Symbol, EscapeSql(arrParam[0]), ColumnName.Code, arrParam[1]);
                     break;
                 #endregion
 
@@ -102,20 +102,20 @@ namespace DBManager
                     // Insert reverses the update order: arrParam[0] is the code and arrParam[1] is
                     // the symbol text.
                     strQuery = string.Format("Insert into {0} ({1},{2}) Values ({3},'{4}')",
-                                                    TableName.TbSymbol, ColumnName.Code, ColumnName.Symbol, arrParam[0], EscapeSql(arrParam[1]));
+                                                    DBDefine.CTable.NAME_SYMBOL, ColumnName.Code, ColumnName.Symbol, arrParam[0], EscapeSql(arrParam[1]));
                     break;
                 #endregion
 
                 #region DeleteCode
                 case QueryID.DELETE_BY_CODE:
                     // Only arrParam[0], the code, is read.
-                    strQuery = string.Format("Delete from {0} where {1}={2}", TableName.TbSymbol, ColumnName.Code, arrParam[0]);
+                    strQuery = string.Format("Delete from {0} where {1}={2}", DBDefine.CTable.NAME_SYMBOL, ColumnName.Code, arrParam[0]);
                     break;
                 #endregion
 
                 #region DeleteAll
                 case QueryID.DELETE_ALL:
-                    strQuery = String.Format("Delete From {0}", TableName.TbSymbol);
+                    strQuery = String.Format("Delete From {0}", DBDefine.CTable.NAME_SYMBOL);
 
                     break;
                 #endregion
@@ -229,7 +229,7 @@ namespace DBManager
             if (Code > 0)
             {
                 strQuery = string.Format("select {0} from {1} where {2}={3}",
-                                        ColumnName.Code, TableName.TbSymbol,
+                                        ColumnName.Code, DBDefine.CTable.NAME_SYMBOL,
                                         ColumnName.Code, Code);
             }
 

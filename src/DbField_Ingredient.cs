@@ -1,0 +1,9 @@
+namespace DBManager
+{
+	public class DbField_Ingredient
+	{
+		public const string INGREDIENT_CODE = "Code";
+
+		public const string INGREDIENT_TEXT = "IngredientText";
+	}
+}
