@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Collections;
+using System.Globalization;
 
 
 namespace DBManager
@@ -70,6 +71,21 @@ namespace DBManager
             return text.Replace("'", "''");
         }
 
+        /// <summary>
+        /// Writes a value for an unquoted numeric slot. DBNull.Value becomes null, a bool (or the
+        /// text true or false) becomes True or False, and a number is written in the invariant
+        /// culture. Text that is not a number throws FormatException, so it never reaches the SQL.
+        /// </summary>
+        private static string SqlNumber(object value)
+        {
+            if (value == DBNull.Value)
+                return "null";
+            bool b;
+            if (value is bool || bool.TryParse(Convert.ToString(value), out b))
+                return Convert.ToBoolean(value).ToString();
+            return Convert.ToDecimal(value, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
+        }
+
         #region MDB
         /// <summary>
         /// The update and insert branches walk arrParam by position with count. Each ++count moves
@@ -105,24 +121,24 @@ namespace DBManager
                     strQuery = string.Format("Update {0} ", DBDefine.CTable.NAME_SCROLLMSG);
                     // Format arguments are evaluated left to right, so the pre-increments read
                     // indexes 0 to 9 in order. Only Message is quoted and escaped; the other
-                    // values are written as they format.
+                    // values are written through SqlNumber.
                     strQuery += String.Format(" Set {0}='{1}',{2}={3},{4}={5},{6}={7},{8}={9},{10}={11},{12}={13},{14}={15},{16}={17},{18}={19},",
                                                     ColumnName.Message, EscapeSql(arrParam[count]),
-                                                    ColumnName.Speed, arrParam[++count],
-                                                    ColumnName.BlinkCount, arrParam[++count],
-                                                    ColumnName.Effect, arrParam[++count],
-                                                    ColumnName.FontSize, arrParam[++count],
-                                                    ColumnName.PictureCode, arrParam[++count],
-                                                    ColumnName.UseFlag, arrParam[++count],
-                                                    ColumnName.DateSetting, arrParam[++count],
-                                                    ColumnName.Sunday, arrParam[++count],
-                                                    ColumnName.Monday, arrParam[++count]);
+                                                    ColumnName.Speed, SqlNumber(arrParam[++count]),
+                                                    ColumnName.BlinkCount, SqlNumber(arrParam[++count]),
+                                                    ColumnName.Effect, SqlNumber(arrParam[++count]),
+                                                    ColumnName.FontSize, SqlNumber(arrParam[++count]),
+                                                    ColumnName.PictureCode, SqlNumber(arrParam[++count]),
+                                                    ColumnName.UseFlag, SqlNumber(arrParam[++count]),
+                                                    ColumnName.DateSetting, SqlNumber(arrParam[++count]),
+                                                    ColumnName.Sunday, SqlNumber(arrParam[++count]),
+                                                    ColumnName.Monday, SqlNumber(arrParam[++count]));
                     strQuery += String.Format(" {0}={1},{2}={3},{4}={5},{6}={7},{8}={9},",
-                                                    ColumnName.Tuesday, arrParam[++count],
-                                                    ColumnName.Wednesday, arrParam[++count],
-                                                    ColumnName.Thursday, arrParam[++count],
-                                                    ColumnName.Friday, arrParam[++count],
-                                                    ColumnName.Saturday, arrParam[++count]);
+                                                    ColumnName.Tuesday, SqlNumber(arrParam[++count]),
+                                                    ColumnName.Wednesday, SqlNumber(arrParam[++count]),
+                                                    ColumnName.Thursday, SqlNumber(arrParam[++count]),
+                                                    ColumnName.Friday, SqlNumber(arrParam[++count]),
+                                                    ColumnName.Saturday, SqlNumber(arrParam[++count]));
                     // A DBNull.Value entry writes an unquoted null. Any other value is written as
                     // quoted, escaped text.
                     if (arrParam[++count] == DBNull.Value)
@@ -147,7 +163,7 @@ namespace DBManager
                     else
                         strQuery += string.Format(" {0}='{1}'", ColumnName.EndTime, EscapeSql(arrParam[count]));
 
-                    strQuery += string.Format(" where {0}={1}", ColumnName.Code, arrParam[++count]);
+                    strQuery += string.Format(" where {0}={1}", ColumnName.Code, SqlNumber(arrParam[++count]));
 
                     break;
                 #endregion
@@ -165,7 +181,7 @@ namespace DBManager
                                                 , ColumnName.Sunday, ColumnName.Monday, ColumnName.Tuesday, ColumnName.Wednesday, ColumnName.Thursday
                                                 , ColumnName.Friday, ColumnName.Saturday, ColumnName.BeginDate, ColumnName.EndDate, ColumnName.BeginTime, ColumnName.EndTime);
                     strQuery += string.Format(" Values ({0},\'{1}', {2}, {3}, {4},",
-                                                    arrParam[count], EscapeSql(arrParam[++count]), arrParam[++count], arrParam[++count], arrParam[++count]);
+                                                    SqlNumber(arrParam[count]), EscapeSql(arrParam[++count]), SqlNumber(arrParam[++count]), SqlNumber(arrParam[++count]), SqlNumber(arrParam[++count]));
 
                     // FontSize and PictureCode are the nullable entries here. Each becomes null or
                     // quoted text.
@@ -180,7 +196,7 @@ namespace DBManager
                         strQuery += string.Format(" '{0}',", EscapeSql(arrParam[count]));
 
                     strQuery += string.Format("{0},{1}, {2}, {3}, {4}, {5}, {6}, {7}, {8},",
-                                        arrParam[++count], arrParam[++count], arrParam[++count], arrParam[++count], arrParam[++count], arrParam[++count], arrParam[++count], arrParam[++count], arrParam[++count]);
+                                        SqlNumber(arrParam[++count]), SqlNumber(arrParam[++count]), SqlNumber(arrParam[++count]), SqlNumber(arrParam[++count]), SqlNumber(arrParam[++count]), SqlNumber(arrParam[++count]), SqlNumber(arrParam[++count]), SqlNumber(arrParam[++count]), SqlNumber(arrParam[++count]));
 
                     if (arrParam[++count] == DBNull.Value)
                         strQuery += " null,";
@@ -211,7 +227,7 @@ namespace DBManager
                 #region DeleteCode
                 case QueryID.DELETE_BY_CODE:
                     // Only arrParam[0], the code, is read.
-                    strQuery = string.Format("Delete from {0} where {1}={2}", DBDefine.CTable.NAME_SCROLLMSG, ColumnName.Code, arrParam[0]);
+                    strQuery = string.Format("Delete from {0} where {1}={2}", DBDefine.CTable.NAME_SCROLLMSG, ColumnName.Code, SqlNumber(arrParam[0]));
 
                     break;
                 #endregion

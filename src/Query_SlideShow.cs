@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Collections;
+using System.Globalization;
 
 
 namespace DBManager
@@ -66,6 +67,21 @@ namespace DBManager
             return text.Replace("'", "''");
         }
 
+        /// <summary>
+        /// Writes a value for an unquoted numeric slot. DBNull.Value becomes null, a bool (or the
+        /// text true or false) becomes True or False, and a number is written in the invariant
+        /// culture. Text that is not a number throws FormatException, so it never reaches the SQL.
+        /// </summary>
+        private static string SqlNumber(object value)
+        {
+            if (value == DBNull.Value)
+                return "null";
+            bool b;
+            if (value is bool || bool.TryParse(Convert.ToString(value), out b))
+                return Convert.ToBoolean(value).ToString();
+            return Convert.ToDecimal(value, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
+        }
+
         #region MDB
         /// <summary>
         /// Entries are consumed by position through count, so the list order must match the column
@@ -102,19 +118,19 @@ namespace DBManager
                     // order. Only File is quoted and escaped.
                     strQuery += String.Format(" Set {0}='{1}',{2}={3},{4}={5},{6}={7},{8}={9},{10}={11},{12}={13},{14}={15},",
                                                     ColumnName.File, EscapeSql(arrParam[count]),
-                                                    ColumnName.DateHour, arrParam[++count],
-                                                    ColumnName.DateMinute, arrParam[++count],
-                                                    ColumnName.DateSecond, arrParam[++count],
-                                                    ColumnName.UseFlag, arrParam[++count],
-                                                    ColumnName.DateSetting, arrParam[++count],
-                                                    ColumnName.Sunday, arrParam[++count],
-                                                    ColumnName.Monday, arrParam[++count]);
+                                                    ColumnName.DateHour, SqlNumber(arrParam[++count]),
+                                                    ColumnName.DateMinute, SqlNumber(arrParam[++count]),
+                                                    ColumnName.DateSecond, SqlNumber(arrParam[++count]),
+                                                    ColumnName.UseFlag, SqlNumber(arrParam[++count]),
+                                                    ColumnName.DateSetting, SqlNumber(arrParam[++count]),
+                                                    ColumnName.Sunday, SqlNumber(arrParam[++count]),
+                                                    ColumnName.Monday, SqlNumber(arrParam[++count]));
                     strQuery += String.Format(" {0}={1},{2}={3},{4}={5},{6}={7},{8}={9},",
-                                                    ColumnName.Tuesday, arrParam[++count],
-                                                    ColumnName.Wednesday, arrParam[++count],
-                                                    ColumnName.Thursday, arrParam[++count],
-                                                    ColumnName.Friday, arrParam[++count],                                                    
-                                                    ColumnName.Saturday, arrParam[++count]);
+                                                    ColumnName.Tuesday, SqlNumber(arrParam[++count]),
+                                                    ColumnName.Wednesday, SqlNumber(arrParam[++count]),
+                                                    ColumnName.Thursday, SqlNumber(arrParam[++count]),
+                                                    ColumnName.Friday, SqlNumber(arrParam[++count]),                                                    
+                                                    ColumnName.Saturday, SqlNumber(arrParam[++count]));
                     // DBNull.Value becomes an unquoted null; anything else becomes quoted, escaped
                     // text.
                     if (arrParam[++count] == DBNull.Value)
@@ -138,7 +154,7 @@ namespace DBManager
                     else
                         strQuery += string.Format(" {0}='{1}'", ColumnName.EndTime, EscapeSql(arrParam[count]));
 
-                    strQuery += string.Format(" where {0}={1}", ColumnName.Code, arrParam[++count]);
+                    strQuery += string.Format(" where {0}={1}", ColumnName.Code, SqlNumber(arrParam[++count]));
 
                     break;
                 #endregion
@@ -155,9 +171,9 @@ namespace DBManager
                                                     ColumnName.Tuesday, ColumnName.Wednesday, ColumnName.Thursday, ColumnName.Friday, ColumnName.Saturday,
                                                     ColumnName.BeginDate, ColumnName.EndDate, ColumnName.BeginTime, ColumnName.EndTime);
                     strQuery += string.Format(" Values ({0}, '{1}', {2}, {3}, {4}, {5}, {6}, {7}, {8}, {9}, {10}, {11}, {12}, {13},",
-                                                    arrParam[count], EscapeSql(arrParam[++count]), arrParam[++count], arrParam[++count], arrParam[++count], 
-                                                    arrParam[++count], arrParam[++count], arrParam[++count], arrParam[++count], arrParam[++count],
-                                                    arrParam[++count], arrParam[++count], arrParam[++count], arrParam[++count]);
+                                                    SqlNumber(arrParam[count]), EscapeSql(arrParam[++count]), SqlNumber(arrParam[++count]), SqlNumber(arrParam[++count]), SqlNumber(arrParam[++count]), 
+                                                    SqlNumber(arrParam[++count]), SqlNumber(arrParam[++count]), SqlNumber(arrParam[++count]), SqlNumber(arrParam[++count]), SqlNumber(arrParam[++count]),
+                                                    SqlNumber(arrParam[++count]), SqlNumber(arrParam[++count]), SqlNumber(arrParam[++count]), SqlNumber(arrParam[++count]));
 
                     if (arrParam[++count] == DBNull.Value)
                         strQuery += " null,";
@@ -186,7 +202,7 @@ namespace DBManager
                 #region DeleteCode
                 case QueryID.DELETE_BY_CODE:
                     // Only arrParam[0], the code, is read.
-                    strQuery = string.Format("Delete from {0} where {1}={2}", DBDefine.CTable.NAME_SLIDE_SHOW, ColumnName.Code, arrParam[0]);
+                    strQuery = string.Format("Delete from {0} where {1}={2}", DBDefine.CTable.NAME_SLIDE_SHOW, ColumnName.Code, SqlNumber(arrParam[0]));
 
                     break;
                 #endregion

@@ -91,9 +91,10 @@ namespace DBManager
                 #region Update_By_Code
                 case QueryID.UPDATE_BY_CODE:
                     // Update expects arrParam[0] as the symbol text, which is quoted and escaped,
-                    // and arrParam[1] as the code.
+                    // and arrParam[1] as the code. Convert.ToInt64 throws on a code that is not a
+                    // whole number.
                     strQuery = string.Format("Update {0}  set {1}='{2}' where {3}={4}",
-                                               DBDefine.CTable.NAME_SYMBOL, ColumnName.Symbol, EscapeSql(arrParam[0]), ColumnName.Code, arrParam[1]);
+                                               DBDefine.CTable.NAME_SYMBOL, ColumnName.Symbol, EscapeSql(arrParam[0]), ColumnName.Code, Convert.ToInt64(arrParam[1]));
                     break;
                 #endregion
 
@@ -102,14 +103,14 @@ namespace DBManager
                     // Insert reverses the update order: arrParam[0] is the code and arrParam[1] is
                     // the symbol text.
                     strQuery = string.Format("Insert into {0} ({1},{2}) Values ({3},'{4}')",
-                                                    DBDefine.CTable.NAME_SYMBOL, ColumnName.Code, ColumnName.Symbol, arrParam[0], EscapeSql(arrParam[1]));
+                                                    DBDefine.CTable.NAME_SYMBOL, ColumnName.Code, ColumnName.Symbol, Convert.ToInt64(arrParam[0]), EscapeSql(arrParam[1]));
                     break;
                 #endregion
 
                 #region DeleteCode
                 case QueryID.DELETE_BY_CODE:
                     // Only arrParam[0], the code, is read.
-                    strQuery = string.Format("Delete from {0} where {1}={2}", DBDefine.CTable.NAME_SYMBOL, ColumnName.Code, arrParam[0]);
+                    strQuery = string.Format("Delete from {0} where {1}={2}", DBDefine.CTable.NAME_SYMBOL, ColumnName.Code, Convert.ToInt64(arrParam[0]));
                     break;
                 #endregion
 

@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using DBManager;
 using DBManager.DBDefine;
@@ -251,6 +252,11 @@ public class JobTests
             + " Tuesday=1,Wednesday=1,Thursday=1,Friday=0,Saturday=0, BeginDate='2026-12-01', EndDate='2026-12-31', BeginTime='08:00', EndTime='20:00' where Code=9",
             q.GetFixedQuery(MDB, (int)Query_ScrollMsg.QueryID.UPDATE_BY_CODE,
                 P("Today's", 5, 2, 1, 12, 3, 1, 1, 1, 1, 1, 1, 1, 0, 0, "2026-12-01", "2026-12-31", "08:00", "20:00", 9)));
+        // A null font size or picture code, as the insert takes, is written as null.
+        Assert.Contains("Effect=1,FontSize=null,PictureCode=null,UseFlag=1,",
+            q.GetFixedQuery(MDB, (int)Query_ScrollMsg.QueryID.UPDATE_BY_CODE,
+                P("Today's", 5, 2, 1, DBNull.Value, DBNull.Value, 1, 1, 1, 1, 1, 1, 1, 0, 0, "2026-12-01", "2026-12-31", "08:00", "20:00", 9)));
+        Assert.Throws<FormatException>(() => q.GetFixedQuery(MDB, (int)Query_ScrollMsg.QueryID.DELETE_BY_CODE, P("nine")));
     }
 
     [Fact]
@@ -275,6 +281,12 @@ public class JobTests
             + " Tuesday=1,Wednesday=1,Thursday=1,Friday=0,Saturday=0, BeginDate='2026-12-01', EndDate='2026-12-31', BeginTime='08:00', EndTime='20:00' where Code=4",
             q.GetFixedQuery(MDB, (int)Query_SlideShow.QueryID.UPDATE_BY_CODE,
                 P("Kim's.jpg", 0, 0, 5, 1, 1, 1, 1, 1, 1, 1, 0, 0, "2026-12-01", "2026-12-31", "08:00", "20:00", 4)));
+        // Text in a numeric slot is refused, not pasted into the SQL.
+        Assert.Throws<FormatException>(() => q.GetFixedQuery(MDB, (int)Query_SlideShow.QueryID.INSERT,
+            P(4, "Kim's.jpg", "five", 0, 5, 1, 1, 1, 1, 1, 1, 1, 0, 0, "2026-12-01", "2026-12-31", "08:00", "20:00")));
+        Assert.Throws<FormatException>(() => q.GetFixedQuery(MDB, (int)Query_SlideShow.QueryID.UPDATE_BY_CODE,
+            P("Kim's.jpg", 0, 0, 5, 1, 1, 1, 1, 1, 1, 1, 0, 0, "2026-12-01", "2026-12-31", "08:00", "20:00", "four")));
+        Assert.Throws<FormatException>(() => q.GetFixedQuery(MDB, (int)Query_SlideShow.QueryID.DELETE_BY_CODE, P("four")));
     }
 
     [Fact]
@@ -295,6 +307,10 @@ public class JobTests
             q.GetFixedQuery(MDB, (int)Query_Symbol.QueryID.INSERT, P(1, "Kim's")));
         Assert.Equal("Update TbSymbol  set Symbol='Kim''s' where Code=1",
             q.GetFixedQuery(MDB, (int)Query_Symbol.QueryID.UPDATE_BY_CODE, P("Kim's", 1)));
+        // A code that is not a number is refused, not pasted into the SQL.
+        Assert.Throws<FormatException>(() => q.GetFixedQuery(MDB, (int)Query_Symbol.QueryID.INSERT, P("one", "Kim's")));
+        Assert.Throws<FormatException>(() => q.GetFixedQuery(MDB, (int)Query_Symbol.QueryID.UPDATE_BY_CODE, P("Kim's", "one")));
+        Assert.Throws<FormatException>(() => q.GetFixedQuery(MDB, (int)Query_Symbol.QueryID.DELETE_BY_CODE, P("one")));
     }
 
     [Fact]
