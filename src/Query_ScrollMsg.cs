@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Collections;
-using System.Globalization;
 
 
 namespace DBManager
@@ -72,18 +71,12 @@ namespace DBManager
         }
 
         /// <summary>
-        /// Writes a value for an unquoted numeric slot. DBNull.Value becomes null, a bool (or the
-        /// text true or false) becomes True or False, and a number is written in the invariant
-        /// culture. Text that is not a number throws FormatException, so it never reaches the SQL.
+        /// Writes a value for an unquoted numeric slot through Query_SlideShow.SqlNumber: DBNull
+        /// becomes null, and text that is not a number throws FormatException.
         /// </summary>
         private static string SqlNumber(object value)
         {
-            if (value == DBNull.Value)
-                return "null";
-            bool b;
-            if (value is bool || bool.TryParse(Convert.ToString(value), out b))
-                return Convert.ToBoolean(value).ToString();
-            return Convert.ToDecimal(value, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
+            return Query_SlideShow.SqlNumber(value);
         }
 
         #region MDB

@@ -72,7 +72,7 @@ namespace DBManager
         /// text true or false) becomes True or False, and a number is written in the invariant
         /// culture. Text that is not a number throws FormatException, so it never reaches the SQL.
         /// </summary>
-        private static string SqlNumber(object value)
+        internal static string SqlNumber(object value)
         {
             if (value == DBNull.Value)
                 return "null";
